@@ -62,8 +62,8 @@ namespace Erp.UI
             Ice.Core.Session session = (Ice.Core.Session)((Erp.UI.Searches.ActualCostAllocationWorkbenchSearchForm)this.TopLevelControl).Session;
             // Single quotes are doubled so the site ID stays one literal, e.g. O'Hare becomes
             // Plant = 'O''Hare'.
-            string custFilter2 = string.Format("Plant = '{0}'", session.PlantID.Replace("'", "''"));
-            cbmActualCostingCategoryID.AppendEpiFilters(new string[] { custFilter2 });
+            string plantFilter = string.Format("Plant = '{0}'", session.PlantID.Replace("'", "''"));
+            cbmActualCostingCategoryID.AppendEpiFilters(new string[] { plantFilter });
         }
 
         /// <summary>
