@@ -37,7 +37,7 @@ namespace Erp.UI
         {
             // Load can fire more than once, and the session is reachable only once the panel sits
             // in a top-level form, so setup runs once and only when parented.
-            if ((combosLoaded == false) && (!(TopLevelControl == null)))
+            if ((combosLoaded == false) && (TopLevelControl != null))
             {
                 this.InitPanel();
                 combosLoaded = true;
@@ -59,7 +59,7 @@ namespace Erp.UI
         {
             // The cast assumes this panel is hosted by the workbench search form; any other host
             // throws here.
-            Ice.Core.Session session = (Ice.Core.Session)((Erp.UI.Searches.ActualCostAllocationWorkbenchSearchForm)this.TopLevelControl).Session;
+            Ice.Core.Session session = ((Erp.UI.Searches.ActualCostAllocationWorkbenchSearchForm)this.TopLevelControl).Session;
             // Single quotes are doubled so the site ID stays one literal, e.g. O'Hare becomes
             // Plant = 'O''Hare'.
             string plantFilter = string.Format("Plant = '{0}'", session.PlantID.Replace("'", "''"));
